@@ -611,9 +611,9 @@ namespace SqlMetalBuilder
             txtUserName.Text = objSqlMetal.UserName;
             txtPassword.Text = objSqlMetal.Password;
 
-            // Adds an empty entry plus the saved name without clearing first, so the saved
-            // database can be chosen without reconnecting. Loading into a form that already has
-            // entries adds duplicates, and index 1 may then point to an earlier item.
+            // Replaces the list with the empty placeholder plus the saved name, so the saved
+            // database is at index 1 and can be chosen without reconnecting.
+            cboDatabase.Items.Clear();
             cboDatabase.Items.Add(string.Empty);
             cboDatabase.Items.Add(objSqlMetal.Database);
             cboDatabase.SelectedIndex = 1;

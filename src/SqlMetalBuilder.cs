@@ -254,16 +254,16 @@ namespace SqlMetalBuilder
         }
 
         /// <summary>
-        /// Reads ExePath from appSettings and swaps in one placeholder, checked in the order
+        /// Reads SqlMetalFileLocation from appSettings and swaps in one placeholder, checked in the order
         /// windir, winroot, current path. The check ignores case but Replace does not, so a
-        /// mixed-case placeholder matches the test yet stays in the path. A missing ExePath key
+        /// mixed-case placeholder matches the test yet stays in the path. A missing SqlMetalFileLocation key
         /// gives null and ToLower throws.
         /// </summary>
         public static string GetExeLocation()
         {
             String strSqlMetalLocation;
 
-            strSqlMetalLocation = ConfigurationManager.AppSettings["ExePath"];
+            strSqlMetalLocation = ConfigurationManager.AppSettings["SqlMetalFileLocation"];
 
             // Only the first matching placeholder is replaced; a path holding two different
             // placeholders keeps the second one unchanged.
