@@ -40,10 +40,7 @@ namespace SqlMetalBuilder
 
         private void newProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MDIChildProject objChild = new MDIChildProject();
-
-            objChild.MdiParent = this;
-            objChild.Show();
+            ShowNewProject();
         }
 
         /// <summary>
@@ -58,13 +55,7 @@ namespace SqlMetalBuilder
             objOpenDialog.Filter = "SqlMetal Builder Project (*.smb)|*.smb";
 
             if (objOpenDialog.ShowDialog(this) == DialogResult.OK)
-            {
-                MDIChildProject objChild = new MDIChildProject();
-
-                objChild.MdiParent = this;
-                objChild.Show();
-                objChild.LoadProject(objOpenDialog.FileName);
-            }
+                ShowNewProject().LoadProject(objOpenDialog.FileName);
         }
 
         private void sqlMetalLocationToolStripMenuItem_Click(object sender, EventArgs e)
@@ -79,9 +70,67 @@ namespace SqlMetalBuilder
 
         /// <summary>
         /// The menus merge by themselves; the toolbar is merged here from the active project
-        /// window and reverted when another window becomes active or the last one closes.
+        /// window and reverted when another window becomes active.
         /// </summary>
         private void MDIParent_MdiChildActivate(object sender, EventArgs e)
+        {
+            MergeToolStrip();
+        }
+
+        /// <summary>
+        /// Mono raises no MdiChildActivate when the last project window closes, so the toolbar
+        /// is also reverted when a project window is gone.
+        /// </summary>
+        private void MDIChildProject_Disposed(object sender, EventArgs e)
+        {
+            MergeToolStrip();
+        }
+
+        /// <summary>
+        /// When Mono reverts a merged menu, the File items that the project window's items
+        /// replaced stay hidden and no later merge fills the File menu again; before it opens,
+        /// such a File menu is reverted and merged anew from the active project window.
+        /// </summary>
+        private void fileToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        {
+            foreach (ToolStripItem objItem in fileToolStripMenuItem.DropDownItems)
+            {
+                if (objItem.Text == saveProjectToolStripMenuItem.Text)
+                    return;
+            }
+
+            ToolStripManager.RevertMerge(fileToolStripMenuItem.DropDown);
+
+            if (this.ActiveMdiChild != null && this.ActiveMdiChild.MainMenuStrip != null)
+            {
+                foreach (ToolStripItem objItem in this.ActiveMdiChild.MainMenuStrip.Items)
+                {
+                    if (objItem.Text == fileToolStripMenuItem.Text && objItem is ToolStripMenuItem)
+                        ToolStripManager.Merge(((ToolStripMenuItem)objItem).DropDown, fileToolStripMenuItem.DropDown);
+                }
+            }
+        }
+
+        #region Private methods
+
+        /// <summary>
+        /// Opens an "Untitled" project window in this window.
+        /// </summary>
+        private MDIChildProject ShowNewProject()
+        {
+            MDIChildProject objChild = new MDIChildProject();
+
+            objChild.MdiParent = this;
+            objChild.Disposed += new EventHandler(MDIChildProject_Disposed);
+            objChild.Show();
+            return objChild;
+        }
+
+        /// <summary>
+        /// Takes the merged project window's buttons out of the toolbar and merges those of the
+        /// active project window, if any.
+        /// </summary>
+        private void MergeToolStrip()
         {
             MDIChildProject objChild;
 
@@ -99,5 +148,7 @@ namespace SqlMetalBuilder
                 m_objMergedToolStrip = objChild.ToolStrip;
             }
         }
+
+        #endregion
     }
 }

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SqlMetalBuilder.Tests
+{
+    /// <summary>
+    /// Answers the modal dialogs that a job opens, from a timer on the test's own thread: message
+    /// boxes are read and closed, file dialogs get the next queued file name and OK, or are
+    /// cancelled and counted when none is queued.
+    /// </summary>
+    sealed class DialogAnswerer : IDisposable
+    {
+        private const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private Timer m_objTimer = new Timer();
+        private Queue<string> m_queFileNames;
+
+        public List<string> Messages = new List<string>();
+        public int CancelledFileDialogs;
+
+        public DialogAnswerer(params string[] arrFileNames)
+        {
+            m_queFileNames = new Queue<string>(arrFileNames);
+            m_objTimer.Interval = 100;
+            m_objTimer.Tick += new EventHandler(Answer);
+            m_objTimer.Start();
+        }
+
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+            {
+                FieldInfo objText = objForm.GetType().GetField("msgbox_text", PRIVATE);
+                FieldInfo objOwner = objForm.GetType().GetField("owner", PRIVATE);
+
+                if (objText != null)
+                {
+                    Messages.Add((string)objText.GetValue(objForm));
+                    objForm.Close();
+                }
+                else if (objOwner != null && objOwner.GetValue(objForm) is FileDialog)
+                {
+                    if (m_queFileNames.Count == 0)
+                    {
+                        CancelledFileDialogs++;
+                        objForm.Close();
+                        continue;
+                    }
+
+                    FormDriver.Get<ComboBox>(objOwner.GetValue(objForm), "fileNameComboBox", typeof(FileDialog)).Text = m_queFileNames.Dequeue();
+                    FormDriver.Get<Button>(objOwner.GetValue(objForm), "openSaveButton", typeof(FileDialog)).PerformClick();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            m_objTimer.Stop();
+            m_objTimer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Starts the main window and reaches the controls and menu items that a user clicks.
+    /// </summary>
+    static class FormDriver
+    {
+        public static T Get<T>(object objOwner, string strField, Type objType = null)
+        {
+            return (T)(objType ?? objOwner.GetType()).GetField(strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objOwner);
+        }
+
+        public static MDIParent StartMainWindow()
+        {
+            MDIParent objParent = new MDIParent();
+
+            objParent.Show();
+            Application.DoEvents();
+            return objParent;
+        }
+
+        /// <summary>
+        /// A menu item of the main window's menu, found by the texts along its path, each menu
+        /// opened on the way as a user opens it.
+        /// </summary>
+        public static ToolStripMenuItem MenuItem(Form objForm, params string[] arrPath)
+        {
+            ToolStripItemCollection objItems = objForm.MainMenuStrip.Items;
+            ToolStripMenuItem objItem = null;
+
+            foreach (string strText in arrPath)
+            {
+                objItem = objItems.OfType<ToolStripMenuItem>().Single(i => i.Text == strText);
+                objItem.ShowDropDown();
+                Application.DoEvents();
+                objItem.HideDropDown();
+                objItems = objItem.DropDownItems;
+            }
+
+            return objItem;
+        }
+
+        public static void Click(Form objForm, params string[] arrPath)
+        {
+            MenuItem(objForm, arrPath).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static MDIChildProject NewProject(MDIParent objParent)
+        {
+            Click(objParent, "&File", "&New Project");
+            return (MDIChildProject)objParent.ActiveMdiChild;
+        }
+    }
+}
