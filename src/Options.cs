@@ -31,8 +31,8 @@ namespace SqlMetalBuilder {
             if (config.AppSettings.Settings["SqlMetalFileLocation"] == null) config.AppSettings.Settings.Add("SqlMetalFileLocation", _txtSqlMetalLocation.Text);
             else config.AppSettings.Settings["SqlMetalFileLocation"].Value = _txtSqlMetalLocation.Text;
             config.Save(ConfigurationSaveMode.Modified);
-            // Reloads appSettings so later reads of ConfigurationManager.AppSettings, including
-            // Options_Load on the next opening, see the saved path instead of the cached copy.
+            // Reloads appSettings so later reads of ConfigurationManager.AppSettings see the saved
+            // path instead of the cached copy.
             ConfigurationManager.RefreshSection("appSettings");
 
             Close();
@@ -48,8 +48,11 @@ namespace SqlMetalBuilder {
         }
 
         void Options_Load(Object sender, EventArgs e) {
-            // An absent key yields null, which leaves the box empty.
-            this._txtSqlMetalLocation.Text = ConfigurationManager.AppSettings["SqlMetalFileLocation"];
+            // Read from the file, since Mono's ConfigurationManager.AppSettings keeps its first
+            // copy whatever RefreshSection asks. An absent key yields null, which leaves the box
+            // empty.
+            KeyValueConfigurationElement objSetting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SqlMetalFileLocation"];
+            this._txtSqlMetalLocation.Text = objSetting == null ? null : objSetting.Value;
         }
 
         protected override void Dispose(bool disposing) {

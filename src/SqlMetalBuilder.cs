@@ -254,16 +254,17 @@ namespace SqlMetalBuilder
         }
 
         /// <summary>
-        /// Reads SqlMetalFileLocation from appSettings and swaps in one placeholder, checked in the order
-        /// windir, winroot, current path. The check ignores case but Replace does not, so a
-        /// mixed-case placeholder matches the test yet stays in the path. A missing SqlMetalFileLocation key
-        /// gives null and ToLower throws.
+        /// Reads SqlMetalFileLocation from the appSettings of the .config file, where Options saves
+        /// it, and swaps in one placeholder, checked in the order windir, winroot, current path.
+        /// The check ignores case but Replace does not, so a mixed-case placeholder matches the
+        /// test yet stays in the path. A missing SqlMetalFileLocation key throws.
         /// </summary>
         public static string GetExeLocation()
         {
             String strSqlMetalLocation;
 
-            strSqlMetalLocation = ConfigurationManager.AppSettings["SqlMetalFileLocation"];
+            // Read from the file, since Mono's ConfigurationManager.AppSettings keeps its first copy.
+            strSqlMetalLocation = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SqlMetalFileLocation"].Value;
 
             // Only the first matching placeholder is replaced; a path holding two different
             // placeholders keeps the second one unchanged.

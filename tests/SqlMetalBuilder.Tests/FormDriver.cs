@@ -12,7 +12,7 @@ namespace SqlMetalBuilder.Tests
     /// <summary>
     /// Answers the modal dialogs that a job opens, from a timer on the test's own thread: message
     /// boxes are read and closed, file dialogs get the next queued file name and OK, or are
-    /// cancelled and counted when none is queued.
+    /// cancelled and counted when none is queued; any other modal form goes to AnswerOtherForm.
     /// </summary>
     sealed class DialogAnswerer : IDisposable
     {
@@ -23,6 +23,7 @@ namespace SqlMetalBuilder.Tests
 
         public List<string> Messages = new List<string>();
         public int CancelledFileDialogs;
+        public Action<Form> AnswerOtherForm;
 
         public DialogAnswerer(params string[] arrFileNames)
         {
@@ -55,6 +56,10 @@ namespace SqlMetalBuilder.Tests
 
                     FormDriver.Get<ComboBox>(objOwner.GetValue(objForm), "fileNameComboBox", typeof(FileDialog)).Text = m_queFileNames.Dequeue();
                     FormDriver.Get<Button>(objOwner.GetValue(objForm), "openSaveButton", typeof(FileDialog)).PerformClick();
+                }
+                else if (objForm.Modal && AnswerOtherForm != null)
+                {
+                    AnswerOtherForm(objForm);
                 }
             }
         }
@@ -110,6 +115,18 @@ namespace SqlMetalBuilder.Tests
         {
             MenuItem(objForm, arrPath).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The arguments that Build and Export would pass for the form as it stands.
+        /// </summary>
+        public static string Arguments(MDIChildProject objChild)
+        {
+            SqlMetal objSqlMetal = new SqlMetal();
+            object[] arrParameters = new object[] { objSqlMetal, null, null };
+
+            typeof(MDIChildProject).GetMethod("FillSqlMetalParameters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objChild, arrParameters);
+            return objSqlMetal.GetArguments();
         }
 
         public static MDIChildProject NewProject(MDIParent objParent)
