@@ -50,9 +50,9 @@ namespace SqlMetalBuilder.Tests
         /// <summary>
         /// Opens Options from the menu and lets objAnswer work its controls.
         /// </summary>
-        private void WithOptions(Action<Options> objAnswer)
+        private void WithOptions(Action<Options> objAnswer, params string[] arrFileNames)
         {
-            using (DialogAnswerer objAnswerer = new DialogAnswerer())
+            using (DialogAnswerer objAnswerer = new DialogAnswerer(arrFileNames))
             {
                 objAnswerer.AnswerOtherForm = f => objAnswer((Options)f);
                 FormDriver.Click(m_objParent, "&Options", "SqlMetal.exe &Location...");
@@ -141,26 +141,25 @@ namespace SqlMetalBuilder.Tests
         {
             string strMissing = Path.Combine(m_strFolder, "SqlMetal.exe");
             string strOriginal = ConfigurationManager.AppSettings["SqlMetalFileLocation"];
+            string strShown = null;
 
             try
             {
                 File.WriteAllText(strMissing, "");
                 WithOptions(f =>
                 {
-                    using (new DialogAnswerer(strMissing))
-                    {
-                        FormDriver.Get<Button>(f, "_btnSqlMetalLocationBrowser").PerformClick();
-                    }
+                    FormDriver.Get<Button>(f, "_btnSqlMetalLocationBrowser").PerformClick();
                     FormDriver.Get<Button>(f, "_btnSave").PerformClick();
-                });
+                }, strMissing);
                 File.Delete(strMissing);
 
                 Assert.Equal(strMissing, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SqlMetalFileLocation"].Value);
                 WithOptions(f =>
                 {
-                    Assert.Equal(strMissing, FormDriver.Get<TextBox>(f, "_txtSqlMetalLocation").Text);
+                    strShown = FormDriver.Get<TextBox>(f, "_txtSqlMetalLocation").Text;
                     FormDriver.Get<Button>(f, "_btnCancel").PerformClick();
                 });
+                Assert.Equal(strMissing, strShown);
 
                 MDIChildProject objChild = OpenProject();
                 using (DialogAnswerer objAnswerer = new DialogAnswerer())

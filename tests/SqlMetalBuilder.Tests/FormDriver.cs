@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,6 +14,8 @@ namespace SqlMetalBuilder.Tests
     /// Answers the modal dialogs that a job opens, from a timer on the test's own thread: message
     /// boxes are read and closed, file dialogs get the next queued file name and OK, or are
     /// cancelled and counted when none is queued; any other modal form goes to AnswerOtherForm.
+    /// Each answer runs after the timer's tick, so that the timer can answer a dialog that the
+    /// answer opens in turn.
     /// </summary>
     sealed class DialogAnswerer : IDisposable
     {
@@ -20,47 +23,78 @@ namespace SqlMetalBuilder.Tests
 
         private Timer m_objTimer = new Timer();
         private Queue<string> m_queFileNames;
+        private HashSet<Form> m_setAnswered = new HashSet<Form>();
 
         public List<string> Messages = new List<string>();
         public int CancelledFileDialogs;
         public Action<Form> AnswerOtherForm;
 
+        /// <summary>
+        /// Mono's file dialogs start in the Desktop folder and take no file while it is missing.
+        /// </summary>
+        static DialogAnswerer()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
+        }
+
         public DialogAnswerer(params string[] arrFileNames)
         {
             m_queFileNames = new Queue<string>(arrFileNames);
             m_objTimer.Interval = 100;
-            m_objTimer.Tick += new EventHandler(Answer);
+            m_objTimer.Tick += new EventHandler(Tick);
             m_objTimer.Start();
         }
 
-        private void Answer(object sender, EventArgs e)
+        private void Tick(object sender, EventArgs e)
         {
-            foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+            foreach (Form objForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !m_setAnswered.Contains(f)).ToArray())
             {
-                FieldInfo objText = objForm.GetType().GetField("msgbox_text", PRIVATE);
-                FieldInfo objOwner = objForm.GetType().GetField("owner", PRIVATE);
+                m_setAnswered.Add(objForm);
+                objForm.VisibleChanged += new EventHandler(Forget);
+                objForm.BeginInvoke(new MethodInvoker(() => Answer(objForm)));
+            }
+        }
 
-                if (objText != null)
+        /// <summary>
+        /// A dialog object shows the same form each time it opens: once hidden, it is answered
+        /// anew.
+        /// </summary>
+        private void Forget(object sender, EventArgs e)
+        {
+            Form objForm = (Form)sender;
+
+            if (!objForm.Visible)
+            {
+                m_setAnswered.Remove(objForm);
+                objForm.VisibleChanged -= new EventHandler(Forget);
+            }
+        }
+
+        private void Answer(Form objForm)
+        {
+            FieldInfo objText = objForm.GetType().GetField("msgbox_text", PRIVATE);
+            FieldInfo objOwner = objForm.GetType().GetField("owner", PRIVATE);
+
+            if (objText != null)
+            {
+                Messages.Add((string)objText.GetValue(objForm));
+                objForm.Close();
+            }
+            else if (objOwner != null && objOwner.GetValue(objForm) is FileDialog)
+            {
+                if (m_queFileNames.Count == 0)
                 {
-                    Messages.Add((string)objText.GetValue(objForm));
+                    CancelledFileDialogs++;
                     objForm.Close();
+                    return;
                 }
-                else if (objOwner != null && objOwner.GetValue(objForm) is FileDialog)
-                {
-                    if (m_queFileNames.Count == 0)
-                    {
-                        CancelledFileDialogs++;
-                        objForm.Close();
-                        continue;
-                    }
 
-                    FormDriver.Get<ComboBox>(objOwner.GetValue(objForm), "fileNameComboBox", typeof(FileDialog)).Text = m_queFileNames.Dequeue();
-                    FormDriver.Get<Button>(objOwner.GetValue(objForm), "openSaveButton", typeof(FileDialog)).PerformClick();
-                }
-                else if (objForm.Modal && AnswerOtherForm != null)
-                {
-                    AnswerOtherForm(objForm);
-                }
+                FormDriver.Get<ComboBox>(objOwner.GetValue(objForm), "fileNameComboBox", typeof(FileDialog)).Text = m_queFileNames.Dequeue();
+                FormDriver.Get<Button>(objOwner.GetValue(objForm), "openSaveButton", typeof(FileDialog)).PerformClick();
+            }
+            else if (AnswerOtherForm != null)
+            {
+                AnswerOtherForm(objForm);
             }
         }
 
