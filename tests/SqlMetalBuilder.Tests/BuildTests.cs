@@ -11,7 +11,7 @@ namespace SqlMetalBuilder.Tests
     /// Build Project, Export > Batch File and the Options dialog that sets the SqlMetal.exe
     /// location both use. The tests' config points at the SqlMetal.exe stand-in.
     /// </summary>
-    public class BuildTests : IDisposable
+    public class BuildTests : MainWindowTest
     {
         private const string PROJECT =
             "<?xml version=\"1.0\"?><SqlMetal><ServerName>127.0.0.1,1433</ServerName><UserName>sa</UserName>" +
@@ -19,20 +19,6 @@ namespace SqlMetalBuilder.Tests
             "<NameSpace>Data</NameSpace><AuthenticationType>SQLServer</AuthenticationType><ConnectionOption>Database</ConnectionOption>" +
             "<enmLanguage>CSharp</enmLanguage><IsPuralize>true</IsPuralize><IsDbmlOutputFile>true</IsDbmlOutputFile>" +
             "<IsDefaultTimeOut>true</IsDefaultTimeOut></SqlMetal>";
-
-        private string m_strFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        private MDIParent m_objParent = FormDriver.StartMainWindow();
-
-        public BuildTests()
-        {
-            Directory.CreateDirectory(m_strFolder);
-        }
-
-        public void Dispose()
-        {
-            m_objParent.Close();
-            Directory.Delete(m_strFolder, true);
-        }
 
         private MDIChildProject OpenProject()
         {

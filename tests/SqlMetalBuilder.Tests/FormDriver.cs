@@ -106,6 +106,26 @@ namespace SqlMetalBuilder.Tests
     }
 
     /// <summary>
+    /// Each test starts with the main window shown and a folder of its own, both gone after it.
+    /// </summary>
+    public abstract class MainWindowTest : IDisposable
+    {
+        protected string m_strFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        protected MDIParent m_objParent = FormDriver.StartMainWindow();
+
+        protected MainWindowTest()
+        {
+            Directory.CreateDirectory(m_strFolder);
+        }
+
+        public virtual void Dispose()
+        {
+            m_objParent.Close();
+            Directory.Delete(m_strFolder, true);
+        }
+    }
+
+    /// <summary>
     /// Starts the main window and reaches the controls and menu items that a user clicks.
     /// </summary>
     static class FormDriver

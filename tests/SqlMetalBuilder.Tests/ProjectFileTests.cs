@@ -10,22 +10,8 @@ namespace SqlMetalBuilder.Tests
     /// <summary>
     /// Save Project, Save Project As and Open Project.
     /// </summary>
-    public class ProjectFileTests : IDisposable
+    public class ProjectFileTests : MainWindowTest
     {
-        private string m_strFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        private MDIParent m_objParent = FormDriver.StartMainWindow();
-
-        public ProjectFileTests()
-        {
-            Directory.CreateDirectory(m_strFolder);
-        }
-
-        public void Dispose()
-        {
-            m_objParent.Close();
-            Directory.Delete(m_strFolder, true);
-        }
-
         private static IEnumerable<Control> Fields(Control objParent)
         {
             foreach (Control objControl in objParent.Controls)

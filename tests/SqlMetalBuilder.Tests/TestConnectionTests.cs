@@ -12,11 +12,10 @@ namespace SqlMetalBuilder.Tests
     /// <summary>
     /// Test Connection against the SQL Server stand-in, started on a free loopback port.
     /// </summary>
-    public class TestConnectionTests : IDisposable
+    public class TestConnectionTests : MainWindowTest
     {
         private Process m_objServer = new Process();
         private string m_strServer;
-        private MDIParent m_objParent = FormDriver.StartMainWindow();
         private MDIChildProject m_objChild;
 
         public TestConnectionTests()
@@ -32,9 +31,9 @@ namespace SqlMetalBuilder.Tests
             m_objChild = FormDriver.NewProject(m_objParent);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            m_objParent.Close();
+            base.Dispose();
             m_objServer.Kill();
             m_objServer.WaitForExit();
         }
