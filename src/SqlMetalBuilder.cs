@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Text.RegularExpressions;
 
 
 namespace SqlMetalBuilder
@@ -146,8 +147,8 @@ namespace SqlMetalBuilder
 
         private bool m_blnIsPuralize;
         /// <summary>
-        /// False is the only value that emits a switch, /pluralize:false; true adds nothing and
-        /// leaves the generator on its own default.
+        /// True emits /pluralize, since the generator does not pluralize by default; false emits
+        /// /pluralize:false.
         /// </summary>
         public bool IsPuralize
         {
@@ -256,8 +257,8 @@ namespace SqlMetalBuilder
         /// <summary>
         /// Reads SqlMetalFileLocation from the appSettings of the .config file, where Options saves
         /// it, and swaps in one placeholder, checked in the order windir, winroot, current path.
-        /// The check ignores case but Replace does not, so a mixed-case placeholder matches the
-        /// test yet stays in the path. A missing SqlMetalFileLocation key throws.
+        /// Both the check and the replacement ignore case. A missing SqlMetalFileLocation key
+        /// throws.
         /// </summary>
         public static string GetExeLocation()
         {
@@ -269,11 +270,11 @@ namespace SqlMetalBuilder
             // Only the first matching placeholder is replaced; a path holding two different
             // placeholders keeps the second one unchanged.
             if (strSqlMetalLocation.ToLower().Contains("<<windir_path>>"))
-                strSqlMetalLocation = strSqlMetalLocation.Replace("<<windir_path>>", Environment.GetEnvironmentVariable("WINDIR"));
+                strSqlMetalLocation = Regex.Replace(strSqlMetalLocation, "<<windir_path>>", objMatch => Environment.GetEnvironmentVariable("WINDIR"), RegexOptions.IgnoreCase);
             else if (strSqlMetalLocation.ToLower().Contains("<<winroot_path>>"))
-                strSqlMetalLocation = strSqlMetalLocation.Replace("<<winroot_path>>", Environment.GetEnvironmentVariable("SYSTEMDRIVE"));
+                strSqlMetalLocation = Regex.Replace(strSqlMetalLocation, "<<winroot_path>>", objMatch => Environment.GetEnvironmentVariable("SYSTEMDRIVE"), RegexOptions.IgnoreCase);
             else if (strSqlMetalLocation.ToLower().Contains("<<current_path>>"))
-                strSqlMetalLocation = strSqlMetalLocation.Replace("<<current_path>>", Environment.CurrentDirectory);
+                strSqlMetalLocation = Regex.Replace(strSqlMetalLocation, "<<current_path>>", objMatch => Environment.CurrentDirectory, RegexOptions.IgnoreCase);
 
             return strSqlMetalLocation;
         }
@@ -376,7 +377,7 @@ namespace SqlMetalBuilder
                 if (this.IsDbmlPreview)
                     return " /dbml";
                 else
-                    return " /dbml:" + GetEscapeString(this.m_strDbmlOutputFile);
+                    return " /dbml:\"" + GetEscapeString(this.m_strDbmlOutputFile) + "\"";
             }
 
             return string.Empty;
@@ -389,7 +390,7 @@ namespace SqlMetalBuilder
                 if (this.IsCodePreview)
                     return " /code";
                 else
-                    return " /code:" + GetEscapeString(this.m_strCodeOutputFile);
+                    return " /code:\"" + GetEscapeString(this.m_strCodeOutputFile) + "\"";
             }
 
             return string.Empty;
@@ -402,7 +403,7 @@ namespace SqlMetalBuilder
         private string GetMappingArguments()
         {
             if (this.IsMapOutputFile)
-                return " /map:" + GetEscapeString(this.m_strMapOutputFile);
+                return " /map:\"" + GetEscapeString(this.m_strMapOutputFile) + "\"";
 
             return string.Empty;
         }
@@ -441,6 +442,8 @@ namespace SqlMetalBuilder
 
             if (this.m_blnIsPuralize == false)
                 str += " /pluralize:false";
+            else
+                str += " /pluralize";
 
             return str;
         }

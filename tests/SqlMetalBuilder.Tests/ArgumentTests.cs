@@ -14,6 +14,12 @@ namespace SqlMetalBuilder.Tests
         /// </summary>
         private const string NAMES = " /namespace: /context: /entitybase:";
 
+        /// <summary>
+        /// Follows the language and serialization switches when pluralization is on, as in the
+        /// projects below.
+        /// </summary>
+        private const string PLURALIZE = " /pluralize";
+
         private static SqlMetal Database(AuthenticationType enmAuthentication, string strUser, string strPassword)
         {
             SqlMetal objSqlMetal = new SqlMetal();
@@ -48,7 +54,7 @@ namespace SqlMetalBuilder.Tests
         [InlineData(AuthenticationType.Windows, "dom", "pw", " /server:\"srv\" /user:dom /password:pw /database:\"Northwind\"")]
         public void DatabaseSwitchesFollowTheAuthentication(AuthenticationType enmAuthentication, string strUser, string strPassword, string strExpected)
         {
-            Assert.Equal(strExpected + NAMES, Database(enmAuthentication, strUser, strPassword).GetArguments());
+            Assert.Equal(strExpected + NAMES + PLURALIZE, Database(enmAuthentication, strUser, strPassword).GetArguments());
         }
 
         [Theory]
@@ -57,7 +63,7 @@ namespace SqlMetalBuilder.Tests
         [InlineData(SqlMetalConnectionOptions.InputFile, "C:\\Data\\North.mdf", " \"C:\\Data\\North.mdf\"")]
         public void OtherSourcesWriteNoServerAndNoTimeOut(SqlMetalConnectionOptions enmOption, string strValue, string strExpected)
         {
-            Assert.Equal(strExpected + NAMES, Source(enmOption, strValue).GetArguments());
+            Assert.Equal(strExpected + NAMES + PLURALIZE, Source(enmOption, strValue).GetArguments());
         }
 
         [Fact]
@@ -68,18 +74,18 @@ namespace SqlMetalBuilder.Tests
             objSqlMetal.ServerName = "my \"srv\"";
             objSqlMetal.Database = "North\"wind";
 
-            Assert.Equal(" /server:\"my \\\"srv\\\"\" /user:s\\\"a /password:p\\\"w /database:\"North\\\"wind\"" + NAMES, objSqlMetal.GetArguments());
-            Assert.Equal(" /conn:\"Data Source=\\\"x y\\\"\"" + NAMES, Source(SqlMetalConnectionOptions.ConnectionString, "Data Source=\"x y\"").GetArguments());
+            Assert.Equal(" /server:\"my \\\"srv\\\"\" /user:s\\\"a /password:p\\\"w /database:\"North\\\"wind\"" + NAMES + PLURALIZE, objSqlMetal.GetArguments());
+            Assert.Equal(" /conn:\"Data Source=\\\"x y\\\"\"" + NAMES + PLURALIZE, Source(SqlMetalConnectionOptions.ConnectionString, "Data Source=\"x y\"").GetArguments());
         }
 
         [Theory]
-        [InlineData(true, false, false, false, false, " /dbml:north.dbml")]
+        [InlineData(true, false, false, false, false, " /dbml:\"north.dbml\"")]
         [InlineData(true, true, false, false, false, " /dbml")]
-        [InlineData(false, false, true, false, false, " /code:north.cs")]
+        [InlineData(false, false, true, false, false, " /code:\"north.cs\"")]
         [InlineData(false, false, true, true, false, " /code")]
-        [InlineData(false, false, true, false, true, " /code:north.cs /map:north.map")]
-        [InlineData(false, false, false, false, true, " /map:north.map")]
-        [InlineData(true, false, true, false, false, " /dbml:north.dbml /code:north.cs")]
+        [InlineData(false, false, true, false, true, " /code:\"north.cs\" /map:\"north.map\"")]
+        [InlineData(false, false, false, false, true, " /map:\"north.map\"")]
+        [InlineData(true, false, true, false, false, " /dbml:\"north.dbml\" /code:\"north.cs\"")]
         public void OutputSwitchesFollowTheOutputChoices(bool blnDbml, bool blnDbmlPreview, bool blnCode, bool blnCodePreview, bool blnMap, string strExpected)
         {
             SqlMetal objSqlMetal = Source(SqlMetalConnectionOptions.InputFile, "a.dbml");
@@ -93,14 +99,14 @@ namespace SqlMetalBuilder.Tests
             objSqlMetal.IsMapOutputFile = blnMap;
             objSqlMetal.MapOutputFile = "north.map";
 
-            Assert.Equal(" \"a.dbml\"" + strExpected + NAMES, objSqlMetal.GetArguments());
+            Assert.Equal(" \"a.dbml\"" + strExpected + NAMES + PLURALIZE, objSqlMetal.GetArguments());
         }
 
         [Theory]
-        [InlineData(Language.CSharp, Serialzation.None, true, " /language:csharp /serialization:none")]
-        [InlineData(Language.VBDotNet, Serialzation.Unidirectional, true, " /language:vbdotnet /serialization:unidirectional")]
+        [InlineData(Language.CSharp, Serialzation.None, true, " /language:csharp /serialization:none /pluralize")]
+        [InlineData(Language.VBDotNet, Serialzation.Unidirectional, true, " /language:vbdotnet /serialization:unidirectional /pluralize")]
         [InlineData(Language.Default, Serialzation.Default, false, " /pluralize:false")]
-        public void LanguageSerializationAndPluralizeWriteASwitchUnlessDefault(Language enmLanguage, Serialzation enmSerialization, bool blnPluralize, string strExpected)
+        public void LanguageAndSerializationWriteASwitchUnlessDefaultAndPluralizeAlwaysDoes(Language enmLanguage, Serialzation enmSerialization, bool blnPluralize, string strExpected)
         {
             SqlMetal objSqlMetal = Source(SqlMetalConnectionOptions.InputFile, "a.dbml");
 
@@ -130,8 +136,8 @@ namespace SqlMetalBuilder.Tests
             objSqlMetal.IsDefaultTimeOut = false;
             objSqlMetal.TimeOut = 45;
 
-            Assert.Equal(" /server:\"srv\" /user: /database:\"Northwind\" /functions /sprocs /views /code:north.cs /map:north.map" +
-                " /namespace:Data /context:NorthContext /entitybase:EntityBase /language:csharp /timeout:45", objSqlMetal.GetArguments());
+            Assert.Equal(" /server:\"srv\" /user: /database:\"Northwind\" /functions /sprocs /views /code:\"north.cs\" /map:\"north.map\"" +
+                " /namespace:Data /context:NorthContext /entitybase:EntityBase /language:csharp /pluralize /timeout:45", objSqlMetal.GetArguments());
         }
 
         [Fact]

@@ -53,9 +53,28 @@ namespace SqlMetalBuilder.Tests
             FormDriver.Click(m_objParent, "Build", "Build Project");
 
             Assert.Equal(new[] { "SqlMetal.exe stand-in: generates nothing, prints its arguments", "/server:127.0.0.1,1433", "/user:sa",
-                "/password:secret", "/database:Northwind", "/dbml:north.dbml", "/namespace:Data", "/context:", "/entitybase:", "/language:csharp" },
+                "/password:secret", "/database:Northwind", "/dbml:north.dbml", "/namespace:Data", "/context:", "/entitybase:", "/language:csharp", "/pluralize" },
                 FormDriver.Get<TextBox>(objChild, "txtOutput").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal("Build complete", m_objParent.StatusText);
+        }
+
+        [Fact]
+        public void BuildPassesEachOutputPathThatHoldsASpaceAsOneArgument()
+        {
+            MDIChildProject objChild = OpenProject();
+            string strPath = Path.Combine(m_strFolder, "north wind");
+
+            FormDriver.Get<TextBox>(objChild, "txtDBML").Text = strPath + ".dbml";
+            FormDriver.Click(m_objParent, "Build", "Build Project");
+            Assert.Contains("/dbml:" + strPath + ".dbml", FormDriver.Get<TextBox>(objChild, "txtOutput").Lines);
+
+            FormDriver.Get<RadioButton>(objChild, "rdoCode").Checked = true;
+            FormDriver.Get<TextBox>(objChild, "txtCode").Text = strPath + ".cs";
+            FormDriver.Get<CheckBox>(objChild, "chkMap").Checked = true;
+            FormDriver.Get<TextBox>(objChild, "txtMap").Text = strPath + ".map";
+            FormDriver.Click(m_objParent, "Build", "Build Project");
+            Assert.Contains("/code:" + strPath + ".cs", FormDriver.Get<TextBox>(objChild, "txtOutput").Lines);
+            Assert.Contains("/map:" + strPath + ".map", FormDriver.Get<TextBox>(objChild, "txtOutput").Lines);
         }
 
         [Fact]
@@ -70,7 +89,7 @@ namespace SqlMetalBuilder.Tests
             }
 
             Assert.Equal("\"" + Environment.CurrentDirectory + "/SqlMetal.exe\" /server:\"127.0.0.1,1433\" /user:sa /password:secret" +
-                " /database:\"Northwind\" /dbml:north.dbml /namespace:Data /context: /entitybase: /language:csharp", File.ReadAllText(strBatch));
+                " /database:\"Northwind\" /dbml:\"north.dbml\" /namespace:Data /context: /entitybase: /language:csharp /pluralize", File.ReadAllText(strBatch));
             Assert.Equal("Export complete", m_objParent.StatusText);
         }
 
