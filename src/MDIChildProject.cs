@@ -156,7 +156,7 @@ namespace SqlMetalBuilder
 
                 //All validations done
                 if (chkDefaultServer.Checked)
-                    objSqlBuilder.DataSource ="localhost/sqlexpress";
+                    objSqlBuilder.DataSource ="localhost\\sqlexpress";
                 else
                     objSqlBuilder.DataSource = txtServerName.Text.Trim();
 
@@ -298,6 +298,8 @@ namespace SqlMetalBuilder
                 objProcess.Start();
 
                 txtOutput.Text = objProcess.StandardOutput.ReadToEnd();
+                objProcess.WaitForExit();
+                objProcess.Close();
                 txtOutput.ScrollToCaret();
             }
             finally
@@ -600,11 +602,16 @@ namespace SqlMetalBuilder
 
             Stream objStream = File.Open(filePath, FileMode.Open);
 
-            XmlSerializer objSerializer = new XmlSerializer(typeof(SqlMetal));
+            try
+            {
+                XmlSerializer objSerializer = new XmlSerializer(typeof(SqlMetal));
 
-            objSqlMetal = (SqlMetal)objSerializer.Deserialize(XmlReader.Create(objStream));
-
-            objStream.Close();
+                objSqlMetal = (SqlMetal)objSerializer.Deserialize(XmlReader.Create(objStream));
+            }
+            finally
+            {
+                objStream.Close();
+            }
 
             txtServerName.Text = objSqlMetal.ServerName;
             chkDefaultServer.Checked = objSqlMetal.IsServerNameDefault;
