@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace SqlMetalBuilder {
 
     public class Options : Form {
-        TextBox _txtSqlMetalLocation;
-        Label _label1;
-        Button _btnSqlMetalLocationBrowser;
-        Button _btnCancel;
-        Button _btnSave;
-        OpenFileDialog _objFileDialog;
+        TextBox txtSqlMetalLocation;
+        Label label1;
+        Button btnSqlMetalLocationBrowser;
+        Button btnCancel;
+        Button btnSave;
+        OpenFileDialog objFileDialog;
         System.ComponentModel.IContainer components = null;
 
         public Options() {
@@ -28,8 +28,8 @@ namespace SqlMetalBuilder {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             // Add when the key is absent, otherwise overwrite, so the file never gets a duplicate
             // SqlMetalFileLocation entry.
-            if (config.AppSettings.Settings["SqlMetalFileLocation"] == null) config.AppSettings.Settings.Add("SqlMetalFileLocation", _txtSqlMetalLocation.Text);
-            else config.AppSettings.Settings["SqlMetalFileLocation"].Value = _txtSqlMetalLocation.Text;
+            if (config.AppSettings.Settings["SqlMetalFileLocation"] == null) config.AppSettings.Settings.Add("SqlMetalFileLocation", txtSqlMetalLocation.Text);
+            else config.AppSettings.Settings["SqlMetalFileLocation"].Value = txtSqlMetalLocation.Text;
             config.Save(ConfigurationSaveMode.Modified);
             // Reloads appSettings so later reads of ConfigurationManager.AppSettings see the saved
             // path instead of the cached copy.
@@ -41,10 +41,10 @@ namespace SqlMetalBuilder {
         void btnSqlMetalLocationBrowser_Click(Object sender, EventArgs e) {
             // Preselects the expected executable name each time the browser opens; the path
             // changes only when the user confirms with OK.
-            this._objFileDialog.FileName = "SqlMetal.exe";
-            this._objFileDialog.Filter = "Executable files (*.exe)|*.exe";
+            this.objFileDialog.FileName = "SqlMetal.exe";
+            this.objFileDialog.Filter = "Executable files (*.exe)|*.exe";
 
-            if (this._objFileDialog.ShowDialog(this) == DialogResult.OK) this._txtSqlMetalLocation.Text = this._objFileDialog.FileName;
+            if (this.objFileDialog.ShowDialog(this) == DialogResult.OK) this.txtSqlMetalLocation.Text = this.objFileDialog.FileName;
         }
 
         void Options_Load(Object sender, EventArgs e) {
@@ -52,7 +52,7 @@ namespace SqlMetalBuilder {
             // copy whatever RefreshSection asks. An absent key yields null, which leaves the box
             // empty.
             KeyValueConfigurationElement objSetting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SqlMetalFileLocation"];
-            this._txtSqlMetalLocation.Text = objSetting == null ? null : objSetting.Value;
+            this.txtSqlMetalLocation.Text = objSetting == null ? null : objSetting.Value;
         }
 
         protected override void Dispose(bool disposing) {
@@ -64,74 +64,74 @@ namespace SqlMetalBuilder {
         }
 
         void InitializeComponent() {
-            _txtSqlMetalLocation = new TextBox();
-            _label1 = new Label();
-            _btnSqlMetalLocationBrowser = new Button();
-            _btnCancel = new Button();
-            _btnSave = new Button();
-            _objFileDialog = new OpenFileDialog();
+            txtSqlMetalLocation = new TextBox();
+            label1 = new Label();
+            btnSqlMetalLocationBrowser = new Button();
+            btnCancel = new Button();
+            btnSave = new Button();
+            objFileDialog = new OpenFileDialog();
             SuspendLayout();
             // 
             // txtSqlMetalLocation
             // 
-            _txtSqlMetalLocation.Location = new System.Drawing.Point(112, 42);
-            _txtSqlMetalLocation.Name = "txtSqlMetalLocation";
-            _txtSqlMetalLocation.Size = new System.Drawing.Size(290, 20);
-            _txtSqlMetalLocation.TabIndex = 0;
+            txtSqlMetalLocation.Location = new System.Drawing.Point(112, 42);
+            txtSqlMetalLocation.Name = "txtSqlMetalLocation";
+            txtSqlMetalLocation.Size = new System.Drawing.Size(290, 20);
+            txtSqlMetalLocation.TabIndex = 0;
             // 
             // label1
             // 
-            _label1.AutoSize = true;
-            _label1.Location = new System.Drawing.Point(13, 46);
-            _label1.Name = "label1";
-            _label1.Size = new System.Drawing.Size(95, 13);
-            _label1.TabIndex = 1;
-            _label1.Text = "SqlMetal Location:";
+            label1.AutoSize = true;
+            label1.Location = new System.Drawing.Point(13, 46);
+            label1.Name = "label1";
+            label1.Size = new System.Drawing.Size(95, 13);
+            label1.TabIndex = 1;
+            label1.Text = "SqlMetal Location:";
             // 
             // btnSqlMetalLocationBrowser
             // 
-            _btnSqlMetalLocationBrowser.Location = new System.Drawing.Point(417, 41);
-            _btnSqlMetalLocationBrowser.Name = "btnSqlMetalLocationBrowser";
-            _btnSqlMetalLocationBrowser.Size = new System.Drawing.Size(75, 23);
-            _btnSqlMetalLocationBrowser.TabIndex = 2;
-            _btnSqlMetalLocationBrowser.Text = "Browser...";
-            _btnSqlMetalLocationBrowser.UseVisualStyleBackColor = true;
-            _btnSqlMetalLocationBrowser.Click += new EventHandler(btnSqlMetalLocationBrowser_Click);
+            btnSqlMetalLocationBrowser.Location = new System.Drawing.Point(417, 41);
+            btnSqlMetalLocationBrowser.Name = "btnSqlMetalLocationBrowser";
+            btnSqlMetalLocationBrowser.Size = new System.Drawing.Size(75, 23);
+            btnSqlMetalLocationBrowser.TabIndex = 2;
+            btnSqlMetalLocationBrowser.Text = "Browser...";
+            btnSqlMetalLocationBrowser.UseVisualStyleBackColor = true;
+            btnSqlMetalLocationBrowser.Click += new EventHandler(btnSqlMetalLocationBrowser_Click);
             // 
             // btnCancel
             // 
-            _btnCancel.Location = new System.Drawing.Point(285, 148);
-            _btnCancel.Name = "btnCancel";
-            _btnCancel.Size = new System.Drawing.Size(75, 23);
-            _btnCancel.TabIndex = 3;
-            _btnCancel.Text = "Cancel";
-            _btnCancel.UseVisualStyleBackColor = true;
-            _btnCancel.Click += new EventHandler(btnCancel_Click);
+            btnCancel.Location = new System.Drawing.Point(285, 148);
+            btnCancel.Name = "btnCancel";
+            btnCancel.Size = new System.Drawing.Size(75, 23);
+            btnCancel.TabIndex = 3;
+            btnCancel.Text = "Cancel";
+            btnCancel.UseVisualStyleBackColor = true;
+            btnCancel.Click += new EventHandler(btnCancel_Click);
             // 
             // btnSave
             // 
-            _btnSave.Location = new System.Drawing.Point(151, 148);
-            _btnSave.Name = "btnSave";
-            _btnSave.Size = new System.Drawing.Size(75, 23);
-            _btnSave.TabIndex = 4;
-            _btnSave.Text = "Save";
-            _btnSave.UseVisualStyleBackColor = true;
-            _btnSave.Click += new EventHandler(btnSave_Click);
+            btnSave.Location = new System.Drawing.Point(151, 148);
+            btnSave.Name = "btnSave";
+            btnSave.Size = new System.Drawing.Size(75, 23);
+            btnSave.TabIndex = 4;
+            btnSave.Text = "Save";
+            btnSave.UseVisualStyleBackColor = true;
+            btnSave.Click += new EventHandler(btnSave_Click);
             // 
             // objFileDialog
             // 
-            _objFileDialog.FileName = "objFileDialog";
+            objFileDialog.FileName = "objFileDialog";
             // 
             // Options
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(510, 208);
-            this.Controls.Add(_btnSave);
-            this.Controls.Add(_btnCancel);
-            this.Controls.Add(_btnSqlMetalLocationBrowser);
-            this.Controls.Add(_label1);
-            this.Controls.Add(_txtSqlMetalLocation);
+            this.Controls.Add(btnSave);
+            this.Controls.Add(btnCancel);
+            this.Controls.Add(btnSqlMetalLocationBrowser);
+            this.Controls.Add(label1);
+            this.Controls.Add(txtSqlMetalLocation);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Options";

@@ -132,9 +132,9 @@ namespace SqlMetalBuilder.Tests
 
             WithOptions(f =>
             {
-                strShown = FormDriver.Get<TextBox>(f, "_txtSqlMetalLocation").Text;
-                FormDriver.Get<TextBox>(f, "_txtSqlMetalLocation").Text = "/nowhere/SqlMetal.exe";
-                FormDriver.Get<Button>(f, "_btnCancel").PerformClick();
+                strShown = FormDriver.Get<TextBox>(f, "txtSqlMetalLocation").Text;
+                FormDriver.Get<TextBox>(f, "txtSqlMetalLocation").Text = "/nowhere/SqlMetal.exe";
+                FormDriver.Get<Button>(f, "btnCancel").PerformClick();
             });
 
             Assert.Equal("<<current_path>>/SqlMetal.exe", strShown);
@@ -153,16 +153,16 @@ namespace SqlMetalBuilder.Tests
                 File.WriteAllText(strMissing, "");
                 WithOptions(f =>
                 {
-                    FormDriver.Get<Button>(f, "_btnSqlMetalLocationBrowser").PerformClick();
-                    FormDriver.Get<Button>(f, "_btnSave").PerformClick();
+                    FormDriver.Get<Button>(f, "btnSqlMetalLocationBrowser").PerformClick();
+                    FormDriver.Get<Button>(f, "btnSave").PerformClick();
                 }, strMissing);
                 File.Delete(strMissing);
 
                 Assert.Equal(strMissing, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SqlMetalFileLocation"].Value);
                 WithOptions(f =>
                 {
-                    strShown = FormDriver.Get<TextBox>(f, "_txtSqlMetalLocation").Text;
-                    FormDriver.Get<Button>(f, "_btnCancel").PerformClick();
+                    strShown = FormDriver.Get<TextBox>(f, "txtSqlMetalLocation").Text;
+                    FormDriver.Get<Button>(f, "btnCancel").PerformClick();
                 });
                 Assert.Equal(strMissing, strShown);
 
@@ -179,8 +179,8 @@ namespace SqlMetalBuilder.Tests
             {
                 WithOptions(f =>
                 {
-                    FormDriver.Get<TextBox>(f, "_txtSqlMetalLocation").Text = strOriginal;
-                    FormDriver.Get<Button>(f, "_btnSave").PerformClick();
+                    FormDriver.Get<TextBox>(f, "txtSqlMetalLocation").Text = strOriginal;
+                    FormDriver.Get<Button>(f, "btnSave").PerformClick();
                 });
             }
         }
