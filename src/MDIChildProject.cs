@@ -598,8 +598,6 @@ namespace SqlMetalBuilder
 
             SqlMetal objSqlMetal;
 
-            objSqlMetal = new SqlMetal();
-
             Stream objStream = File.Open(filePath, FileMode.Open);
 
             try
@@ -743,9 +741,7 @@ namespace SqlMetalBuilder
 
                 if (objSaveDialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    string path = objSaveDialog.FileName;
-
-                    SaveProject(path);
+                    SaveProject(objSaveDialog.FileName);
                 }
             }
             else
@@ -763,9 +759,7 @@ namespace SqlMetalBuilder
 
             if (objSaveDialog.ShowDialog(this) == DialogResult.OK)
             {
-                string path = objSaveDialog.FileName;
-
-                SaveProject(path);
+                SaveProject(objSaveDialog.FileName);
             }
         }
 
